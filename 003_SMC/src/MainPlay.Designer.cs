@@ -424,7 +424,6 @@ namespace SMC
             this.Column_Time,
             this.Column_Title,
             this.Column_Status});
-            this.View_News.DataMember = "Num_ID,Vc_Title,Num_LogID,Dt_Pub,Vc_Content";
             this.View_News.Location = new System.Drawing.Point(3, -1);
             this.View_News.MultiSelect = false;
             this.View_News.Name = "View_News";

@@ -235,35 +235,35 @@ namespace SMC
         /// </summary>
         private void ReadCtrlImage()
         {
-            Ibtn_User.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin\\" + OwnerInfo.SkinName + "\\UserSetupNormal.bmp")) as Bitmap;
+            Ibtn_User.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin", OwnerInfo.SkinName, "UserSetupNormal.bmp")) as Bitmap;
             Ibtn_User.NormalImage = Ibtn_User.BackgroundImage;
-            Ibtn_User.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin\\" + OwnerInfo.SkinName + "\\UserSetupMove.bmp")) as Bitmap;
+            Ibtn_User.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin", OwnerInfo.SkinName, "UserSetupMove.bmp")) as Bitmap;
             Ibtn_User.DownImage = Ibtn_User.BackgroundImage;
 
-            Ibtn_Recharge.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin\\" + OwnerInfo.SkinName + "\\RechargeNormal.bmp")) as Bitmap;
+            Ibtn_Recharge.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin", OwnerInfo.SkinName, "RechargeNormal.bmp")) as Bitmap;
             Ibtn_Recharge.NormalImage = Ibtn_Recharge.BackgroundImage;
-            Ibtn_Recharge.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin\\" + OwnerInfo.SkinName + "\\RechargeMove.bmp")) as Bitmap;
+            Ibtn_Recharge.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin", OwnerInfo.SkinName, "RechargeMove.bmp")) as Bitmap;
             Ibtn_Recharge.DownImage = Ibtn_Recharge.BackgroundImage;
 
-            Ibtn_News.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin\\" + OwnerInfo.SkinName + "\\NewsNormal.bmp")) as Bitmap;
+            Ibtn_News.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin", OwnerInfo.SkinName, "NewsNormal.bmp")) as Bitmap;
             Ibtn_News.NormalImage = Ibtn_News.BackgroundImage;
-            Ibtn_News.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin\\" + OwnerInfo.SkinName + "\\NewsMove.bmp")) as Bitmap;
+            Ibtn_News.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin", OwnerInfo.SkinName, "NewsMove.bmp")) as Bitmap;
             Ibtn_News.DownImage = Ibtn_News.BackgroundImage;
 
-            Ibtn_Help.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin\\" + OwnerInfo.SkinName + "\\HelpNormal.bmp")) as Bitmap;
+            Ibtn_Help.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin", OwnerInfo.SkinName, "HelpNormal.bmp")) as Bitmap;
             Ibtn_Help.NormalImage = Ibtn_Help.BackgroundImage;
-            Ibtn_Help.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin\\" + OwnerInfo.SkinName + "\\HelpMove.bmp")) as Bitmap;
+            Ibtn_Help.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin", OwnerInfo.SkinName, "HelpMove.bmp")) as Bitmap;
             Ibtn_Help.DownImage = Ibtn_Help.BackgroundImage;
 
-            Ibtn_Exit.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin\\" + OwnerInfo.SkinName + "\\ExitNormal.bmp")) as Bitmap;
+            Ibtn_Exit.BackgroundImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin", OwnerInfo.SkinName, "ExitNormal.bmp")) as Bitmap;
             Ibtn_Exit.NormalImage = Ibtn_Exit.BackgroundImage;
-            Ibtn_Exit.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin\\" + OwnerInfo.SkinName + "\\ExitMove.bmp")) as Bitmap;
+            Ibtn_Exit.MoveImage = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin", OwnerInfo.SkinName, "ExitMove.bmp")) as Bitmap;
             Ibtn_Exit.DownImage = Ibtn_Exit.BackgroundImage;
 
-            this.menu1MoveImg = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin\\" + OwnerInfo.SkinName + "\\Menu1BackMove.bmp")) as Bitmap;
-            this.menu1NormalImg = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin\\" + OwnerInfo.SkinName + "\\Menu1BackNormal.bmp")) as Bitmap;
-            this.menu2BackImg = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin\\" + OwnerInfo.SkinName + "\\Menu2Back.bmp")) as Bitmap;
-            this.menu2NormalImg = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin\\" + OwnerInfo.SkinName + "\\Menu2BackNormal.bmp")) as Bitmap;
+            this.menu1MoveImg = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin", OwnerInfo.SkinName, "Menu1BackMove.bmp")) as Bitmap;
+            this.menu1NormalImg = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin", OwnerInfo.SkinName, "Menu1BackNormal.bmp")) as Bitmap;
+            this.menu2BackImg = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin", OwnerInfo.SkinName, "Menu2Back.bmp")) as Bitmap;
+            this.menu2NormalImg = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "Skin", OwnerInfo.SkinName, "Menu2BackNormal.bmp")) as Bitmap;
 
 
 
