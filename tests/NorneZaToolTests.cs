@@ -146,22 +146,21 @@ namespace Tests
         [Fact]
         public void BrowserInfoReadsTheRequest()
         {
-            // Once a request exists Mono reads configuration as a web application, so it runs in its own domain.
-            AppDomain domain = AppDomain.CreateDomain("BrowserInfo", null, AppDomain.CurrentDomain.SetupInformation);
-            domain.DoCallBack(ReadBrowser);
-            AppDomain.Unload(domain);
-        }
-
-        static void ReadBrowser()
-        {
             HttpContext.Current = new HttpContext(new NorneZa.Tool.Example.Program.AgentRequest(
                 "Mozilla/5.0 (Windows; U; Windows NT 5.1; en-US; rv:1.8.1) Gecko/20061010 Firefox/2.0"));
-            BrowserInfo.Client client = BrowserInfo.GetBrowseInfo();
-            Assert.Equal("Firefox2", client.Type);
-            Assert.Equal("WinXP", client.Platform);
-            Assert.Equal(2, client.MajorVersion);
-            Assert.Equal("127.0.0.1", client.IP);
-            Assert.True(client.IsCookies);
+            try
+            {
+                BrowserInfo.Client client = BrowserInfo.GetBrowseInfo();
+                Assert.Equal("Firefox2", client.Type);
+                Assert.Equal("WinXP", client.Platform);
+                Assert.Equal(2, client.MajorVersion);
+                Assert.Equal("127.0.0.1", client.IP);
+                Assert.True(client.IsCookies);
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
         }
     }
 }
