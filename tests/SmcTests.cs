@@ -164,7 +164,8 @@ namespace Tests
             XmlDocument doc = new XmlDocument();
             doc.Load("Private.config");
             Assert.Equal("True", doc.LastChild.InnerText);
-            Assert.True(Get<System.Timers.Timer>(new MainPlay(), "time").Enabled);
+            using (MainPlay next = new MainPlay())
+                Assert.True(Get<System.Timers.Timer>(next, "time").Enabled);
 
             HaloUITests.Call(main, "time_Elapsed", null, null);
             DateTime end = DateTime.Now.AddSeconds(10);

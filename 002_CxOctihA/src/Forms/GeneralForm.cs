@@ -40,7 +40,6 @@ namespace Halo.UI.Forms
             closeButton.Text = "×";
             closeButton.FlatStyle = FlatStyle.Flat;
             closeButton.Size = new Size(26, 22);
-            closeButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             closeButton.Click += new EventHandler(closeButton_Click);
             Controls.Add(closeButton);
             LayoutFrame();
