@@ -39,16 +39,17 @@ namespace Halo.UI.Forms
             closeButton.Name = "closeButton";
             closeButton.Text = "×";
             closeButton.FlatStyle = FlatStyle.Flat;
+            closeButton.ForeColor = SystemColors.ControlText;
             closeButton.Size = new Size(26, 22);
             closeButton.Click += new EventHandler(closeButton_Click);
             Controls.Add(closeButton);
             LayoutFrame();
-            // 派生类的控件在它自己的InitializeComponent中才创建，构造完成之前不调用虚方法
+            // A derived form creates its controls in its own InitializeComponent: no virtual call before then.
             constructed = true;
         }
 
         /// <summary>
-        /// 从Skin/皮肤名/读取边框图片
+        /// Loads the frame pieces from Skin/skinName/ under the working directory.
         /// </summary>
         public void ChangeSkin(string skinName)
         {
@@ -66,7 +67,7 @@ namespace Halo.UI.Forms
         }
 
         /// <summary>
-        /// 按新的大小排列边框与内容面板
+        /// Lays the frame and contentPanel out to the new size.
         /// </summary>
         protected virtual void GeneralForm_Resized()
         {
@@ -78,6 +79,16 @@ namespace Halo.UI.Forms
             base.OnSizeChanged(e);
             if (constructed)
                 GeneralForm_Resized();
+        }
+
+        /// <summary>
+        /// Runs after automatic scaling has moved the children, so the frame stays where the size puts it.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (constructed)
+                LayoutFrame();
         }
 
         private void LayoutFrame()
@@ -95,6 +106,7 @@ namespace Halo.UI.Forms
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
             DrawPiece(e.Graphics, topImage, TopMiddle);
             DrawPiece(e.Graphics, bottomImage, BottomMiddle);
             DrawPiece(e.Graphics, leftImage, CenterLeft);
