@@ -87,6 +87,22 @@ namespace Tests
         }
 
         [Fact]
+        public void GeneralFormKeepsFrameAfterAutoScale()
+        {
+            using (FrameForm form = new FrameForm())
+            {
+                form.AutoScaleDimensions = new SizeF(5F, 10F);
+                form.AutoScaleMode = AutoScaleMode.Font;
+                form.ClientSize = new Size(400, 300);
+                form.Font = new Font(FontFamily.GenericSansSerif, 12F);
+                form.Show();
+                Assert.NotEqual(new Size(400, 300), form.ClientSize);
+                Assert.Equal(form.Middle, form.Content.Bounds);
+                Assert.True(form.Controls["closeButton"].Bounds.Right < form.ClientSize.Width);
+            }
+        }
+
+        [Fact]
         public void CloseButtonReachesOverride()
         {
             FrameForm form = new FrameForm();
