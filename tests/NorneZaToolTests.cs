@@ -106,8 +106,11 @@ namespace Tests
         }
 
         [Fact]
-        public void LogWritesByMode()
+        public void LogWritesByModeToTheGivenPath()
         {
+            // Relative: setLogFilePath maps a path starting with "/" through the web request.
+            string path = Path.GetRandomFileName();
+            Log.setLogFilePath(path);
             TextWriter console = Console.Out;
             StringWriter output = new StringWriter();
             Console.SetOut(output);
@@ -126,13 +129,37 @@ namespace Tests
                 Log.setLogType(1);
             }
             Assert.Equal("to console" + Environment.NewLine, output.ToString());
-            Assert.Equal("test.log", Log.getLogFilePath());
-            using (StreamReader reader = new StreamReader(new FileStream("test.log", FileMode.Open, FileAccess.Read, FileShare.ReadWrite), Encoding.GetEncoding("gb2312")))
+            using (StreamReader reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), Encoding.GetEncoding("gb2312")))
             {
                 string text = reader.ReadToEnd();
                 Assert.Contains("to file", text);
                 Assert.DoesNotContain("dropped", text);
             }
+        }
+
+        [Fact]
+        public void LogFileSettingGivesThePathWhenNoneWasGiven()
+        {
+            // A new domain starts with Log's static state unset, whatever ran here before.
+            File.Delete("test.log");
+            AppDomain domain = AppDomain.CreateDomain("log", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(WriteLogWithoutPath);
+                Assert.Equal(Path.GetFullPath("test.log"), domain.GetData("path"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+            Assert.Contains("by the setting", File.ReadAllText("test.log", Encoding.GetEncoding("gb2312")));
+        }
+
+        private static void WriteLogWithoutPath()
+        {
+            Log.setLogType(1);
+            Log.WriteLog("by the setting");
+            AppDomain.CurrentDomain.SetData("path", Path.GetFullPath(Log.getLogFilePath()));
         }
 
         [Fact]

@@ -87,6 +87,7 @@ namespace Tests
                 Get<Panel>(main, "Panel_Kind").Controls.Cast<Panel>().Select(p => ((Button)p.Controls[0]).Caption));
             ToolStripItemCollection help = Get<ContextMenuStrip>(main, "Menu_Help").Items;
             Assert.Equal("使用帮助", help[0].Text);
+            Assert.Equal(Color.FromArgb(153, 0, 0).ToArgb(), help[0].ForeColor.ToArgb());
             Assert.Equal("http://localhost:8731/Help.htm", help[0].Tag);
             Assert.Equal("http://localhost:8731/UserInfo.aspx?LoginName=demo&GetPwd=demo&Version=" + SoftInfo.Version + "&PublicKey=", help[1].Tag);
             Assert.Equal("演示用户", Get<Label>(main, "User_Name").Text);
@@ -219,6 +220,13 @@ namespace Tests
             Assert.Equal(2, messages);
             Assert.Equal("0", Get<Label>(main, "User_Days").Text);
             Assert.Null(Get<DataGridView>(main, "View_News").DataSource);
+            Click(Get<Button>(main, "Ibtn_News"));
+            Assert.Empty(((ListBox)Application.OpenForms["PopBroad"].Controls[0]).Items);
+            HaloUITests.Call(main, "time_Elapsed", null, null);
+            DateTime end = DateTime.Now.AddSeconds(2);
+            while (DateTime.Now < end)
+                Application.DoEvents();
+            Assert.Null(Application.OpenForms["PopWin"]);
         }
     }
 }

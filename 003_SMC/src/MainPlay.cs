@@ -499,7 +499,7 @@ namespace SMC
                     {
                         items[i] = new ToolStripMenuItem();
                         items[i].BackColor = Color.White;
-                        items[i].ForeColor = Color.FromName("#990000");
+                        items[i].ForeColor = ColorTranslator.FromHtml("#990000");
                         items[i].Text = helps[i].Vc_Name;
                         items[i].Tag = helps[i].Vc_Url;
                         if (helps[i].Vc_Url.ToLower().Contains("user") && helps[i].Vc_Url.ToLower().Contains(".aspx"))

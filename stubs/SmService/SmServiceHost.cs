@@ -1,7 +1,8 @@
 // Stand-in for SMC's content server, which can't be had: a small working replacement that answers
 // the six SOAP 1.1 document/literal calls of SMC.SuperService.SmService over HttpListener, from the
 // users, kinds, news and help links of an XML data file (SmService.xml). Reads are kept in memory.
-// Remaining days stand for a paid subscription: every user has "0" unless a test calls SetDays.
+// Remaining days stand for a paid subscription: every user has "0" unless a test calls SetDays,
+// and a user with 0 days gets no news.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -98,7 +99,7 @@ namespace SmServiceStub
             string login = (string)call.Element(Ns + "loginName");
             XElement user = data.Elements("User").FirstOrDefault(u => (string)u.Element("LoginName") == login
                 && (string)u.Element("Password") == (string)call.Element(Ns + "getPwd"));
-            IEnumerable<XElement> news = user == null ? Enumerable.Empty<XElement>()
+            IEnumerable<XElement> news = user == null || Days(login) == 0 ? Enumerable.Empty<XElement>()
                 : data.Elements("News").OrderByDescending(n => (DateTime)n.Element("Dt_Pub"));
             switch (method)
             {
@@ -109,10 +110,7 @@ namespace SmServiceStub
                 case "AcceptOwnerInfo":
                     if (user == null)
                         return Result(method, null);
-                    int value;
-                    lock (days)
-                        days.TryGetValue(login, out value);
-                    return Result(method, new[] { value.ToString(), (string)user.Element("UserName"), (string)user.Element("Password") }
+                    return Result(method, new[] { Days(login).ToString(), (string)user.Element("UserName"), (string)user.Element("Password") }
                         .Select(s => new XElement(Ns + "string", s)));
                 case "AcceptNewsList":
                     int curPage = (int)call.Element(Ns + "curPage");
@@ -133,6 +131,14 @@ namespace SmServiceStub
                 default:
                     throw new NotSupportedException(method);
             }
+        }
+
+        private int Days(string login)
+        {
+            int value;
+            lock (days)
+                days.TryGetValue(login, out value);
+            return value;
         }
 
         private bool IsRead(string login, XElement news)

@@ -13,6 +13,7 @@ namespace NorneZa.Tool.IO
         private static string logFilePath = @"c:\solrirenehr.log";
         private static int _logtype = 1; // 0 表示 控制台 1表示文本文件
         private static StreamWriter w = null;
+        private static bool pathGiven = false;
         private static Mutex mut = new Mutex();
         private static bool disposed = false;
 
@@ -52,6 +53,7 @@ namespace NorneZa.Tool.IO
                 }
             }
             logFilePath = values;
+            pathGiven = true;
             // Closing the writer here makes the next file write reopen at the new path.
             if (w != null)
             {
@@ -88,9 +90,9 @@ namespace NorneZa.Tool.IO
                 mut.WaitOne();
                 if (w == null)
                 {
-                    // The first file write always takes the path from the LogFile app setting,
-                    // replacing any path set earlier.
-                    setLogFilePath(System.Configuration.ConfigurationManager.AppSettings["LogFile"].Trim());
+                    // The LogFile app setting gives the path only when none was set earlier.
+                    if (!pathGiven)
+                        setLogFilePath(System.Configuration.ConfigurationManager.AppSettings["LogFile"].Trim());
                     openFile();
                 }
                 mut.ReleaseMutex();
