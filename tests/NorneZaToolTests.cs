@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Web;
 using NorneZa.Tool.Expression;
 using NorneZa.Tool.IO;
@@ -27,7 +28,23 @@ namespace Tests
             Assert.Equal("中文", RegularExpression.KeepChinese("a中b文"));
             Assert.Equal("2026-12-31", RegularExpression.MDYToYMD("12/31/2026"));
             Assert.Equal("http:8080", RegularExpression.UrlExtension("http://host:8080/x"));
+            Assert.Equal("http:8080", RegularExpression.UrlExtension("http://host:8080"));
+            Assert.Equal("", RegularExpression.UrlExtension("host/x"));
+            Assert.True(RegularExpression.IsInt("0"));
             Assert.Equal("abc", RegularExpression.CleanInput("a b<c>"));
+        }
+
+        [Fact]
+        public void ValidatorsMatchTheWholeString()
+        {
+            Assert.False(RegularExpression.IsValidMobile("x13912345678"));
+            Assert.False(RegularExpression.IsValidTel("010-123456789"));
+            Assert.True(RegularExpression.IsValidQQ("10001"));
+            Assert.False(RegularExpression.IsValidQQ("qq10001"));
+            Assert.True(RegularExpression.IsValidPostCode("100080"));
+            Assert.False(RegularExpression.IsValidPostCode("1000801"));
+            Assert.True(RegularExpression.IsValidIDCard("110101199001011234"));
+            Assert.False(RegularExpression.IsValidIDCard("11010119900101123456"));
         }
 
         [Fact]
@@ -122,6 +139,9 @@ namespace Tests
                 Log.WriteLog("to file");
                 Log.setLogType(2);
                 Log.WriteLog("dropped");
+                Log.setLogType(1);
+                new Log().Dispose();
+                Log.WriteLog("after dispose");
             }
             finally
             {
@@ -134,7 +154,23 @@ namespace Tests
                 string text = reader.ReadToEnd();
                 Assert.Contains("to file", text);
                 Assert.DoesNotContain("dropped", text);
+                Assert.Contains("after dispose", text);
             }
+        }
+
+        [Fact]
+        public void FailedLogWriteLeavesLoggingToOtherThreads()
+        {
+            string path = Path.GetRandomFileName();
+            Log.setLogType(1);
+            Log.setLogFilePath(Path.Combine("missing", path));
+            Assert.ThrowsAny<IOException>(() => Log.WriteLog("lost"));
+            Log.setLogFilePath(path);
+            Thread other = new Thread(() => Log.WriteLog("from another thread"));
+            other.IsBackground = true;
+            other.Start();
+            Assert.True(other.Join(5000));
+            Assert.Contains("from another thread", File.ReadAllText(path, Encoding.GetEncoding("gb2312")));
         }
 
         [Fact]
@@ -142,17 +178,28 @@ namespace Tests
         {
             // A new domain starts with Log's static state unset, whatever ran here before.
             File.Delete("test.log");
-            AppDomain domain = AppDomain.CreateDomain("log", null, AppDomain.CurrentDomain.SetupInformation);
+            Assert.Equal(Path.GetFullPath("test.log"), WriteLogInNewDomain(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile));
+            Assert.Contains("by the setting", File.ReadAllText("test.log", Encoding.GetEncoding("gb2312")));
+            // Without the setting, the default path stays.
+            string path = WriteLogInNewDomain("none.config");
+            Assert.Equal(Path.GetFullPath(@"c:\solrirenehr.log"), path);
+            File.Delete(path);
+        }
+
+        private static string WriteLogInNewDomain(string configurationFile)
+        {
+            AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
+            setup.ConfigurationFile = configurationFile;
+            AppDomain domain = AppDomain.CreateDomain("log", null, setup);
             try
             {
                 domain.DoCallBack(WriteLogWithoutPath);
-                Assert.Equal(Path.GetFullPath("test.log"), domain.GetData("path"));
+                return (string)domain.GetData("path");
             }
             finally
             {
                 AppDomain.Unload(domain);
             }
-            Assert.Contains("by the setting", File.ReadAllText("test.log", Encoding.GetEncoding("gb2312")));
         }
 
         private static void WriteLogWithoutPath()

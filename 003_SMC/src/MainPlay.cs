@@ -101,6 +101,7 @@ namespace SMC
         private void User_AutoAlert_CheckedChanged(object sender, EventArgs e)
         {
             ProcessConfig();
+            time.Enabled = User_AutoAlert.Checked;
         }
 
         /// <summary>
@@ -513,8 +514,9 @@ namespace SMC
                     Menu_Help.Items.AddRange(items);
                 }
             }
-            catch
+            catch (Exception exe)
             {
+                MessageBox.Show(exe.Message);
             }
 
         }
@@ -817,8 +819,9 @@ namespace SMC
                 if (_curPage >= _totalCount)
                 { Btn_Page3.Enabled = false; Btn_Page4.Enabled = false; }
             }
-            catch
+            catch (Exception exe)
             {
+                MessageBox.Show(exe.Message);
             }
         }
 
@@ -993,10 +996,10 @@ namespace SMC
         private void InitTimer()
         {
             time.Interval = Convert.ToDouble(OwnerInfo.RefreshInterval * 1000);
+            time.Elapsed += new ElapsedEventHandler(time_Elapsed);
             if (User_AutoAlert.Checked)
             {
                 time.AutoReset = true;
-                time.Elapsed += new ElapsedEventHandler(time_Elapsed);
                 time.Start();
             }
 

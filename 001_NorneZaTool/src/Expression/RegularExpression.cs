@@ -52,8 +52,9 @@ namespace NorneZa.Tool.Expression
         /// <returns>协议与端口组成的字符串。</returns>
         public static string UrlExtension(string url)
         {
-            Regex re = new Regex(@"^(?<proto>\w+)://[^/]+?(?<port>:\d+)?/", RegexOptions.Compiled);
-            return re.Match(url).Result("${proto}${port}");
+            Regex re = new Regex(@"^(?<proto>\w+)://[^/]+?(?<port>:\d+)?(/|$)", RegexOptions.Compiled);
+            Match match = re.Match(url);
+            return match.Success ? match.Result("${proto}${port}") : "";
         }
 
         /// <summary>
@@ -151,7 +152,7 @@ namespace NorneZa.Tool.Expression
         /// <returns>判断结果。</returns>
         public static bool IsValidTel(string _string)
         {
-            return Regex.IsMatch(_string, @"\d{4}-\d{8}|\d{4}-\d{7}|\d{3}-\d{8}");
+            return Regex.IsMatch(_string, @"^(\d{4}-\d{8}|\d{4}-\d{7}|\d{3}-\d{8})$");
         }
 
         /// <summary>
@@ -161,7 +162,7 @@ namespace NorneZa.Tool.Expression
         /// <returns>判断结果。</returns>
         public static bool IsValidMobile(string _string)
         {
-            return Regex.IsMatch(_string, @"13[0-9]{9}|15[0-9]{9}");
+            return Regex.IsMatch(_string, @"^(13[0-9]{9}|15[0-9]{9})$");
         }
 
         /// <summary>
@@ -171,7 +172,7 @@ namespace NorneZa.Tool.Expression
         /// <returns>判断结果。</returns>
         public static bool IsValidQQ(string _string)
         {
-            return Regex.IsMatch(_string, @"[1-9][0-9]{4,}");
+            return Regex.IsMatch(_string, @"^[1-9][0-9]{4,}$");
         }
 
         /// <summary>
@@ -181,7 +182,7 @@ namespace NorneZa.Tool.Expression
         /// <returns>判断结果。</returns>
         public static bool IsValidPostCode(string _string)
         {
-            return Regex.IsMatch(_string, @"[1-9]\d{5}(?!\d)");
+            return Regex.IsMatch(_string, @"^[1-9]\d{5}$");
         }
 
         /// <summary>
@@ -191,7 +192,7 @@ namespace NorneZa.Tool.Expression
         /// <returns>判断结果。</returns>
         public static bool IsValidIDCard(string _string)
         {
-            return Regex.IsMatch(_string, @"\d{15}|\d{18}");
+            return Regex.IsMatch(_string, @"^(\d{15}|\d{18})$");
         }
 
         /// <summary>
@@ -221,7 +222,7 @@ namespace NorneZa.Tool.Expression
         /// <returns>判断结果。</returns>
         public static bool IsInt(string _string)
         {
-            return Regex.IsMatch(_string, @"^-?[1-9]\d*$");
+            return Regex.IsMatch(_string, @"^(0|-?[1-9]\d*)$");
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace NorneZa.Tool.IO
         {
             // Only paths starting with "/" are mapped through the current web request; without
             // one, the previous path is kept.
-            if (values.Substring(0, 1).Equals("/"))
+            if (values.StartsWith("/"))
             {
                 try
                 {
@@ -52,6 +52,8 @@ namespace NorneZa.Tool.IO
                     values = logFilePath;
                 }
             }
+            // Holding the mutex keeps a write of another thread off the writer while it closes.
+            mut.WaitOne();
             logFilePath = values;
             pathGiven = true;
             // Closing the writer here makes the next file write reopen at the new path.
@@ -60,6 +62,7 @@ namespace NorneZa.Tool.IO
                 w.Close();
                 w = null;
             }
+            mut.ReleaseMutex();
         }
         /// <summary>
         /// 获取日志输出文件名
@@ -88,14 +91,22 @@ namespace NorneZa.Tool.IO
                 // Mutex is re-entrant for the owning thread, so this wait succeeds when WriteLog
                 // already holds the lock.
                 mut.WaitOne();
-                if (w == null)
+                try
                 {
-                    // The LogFile app setting gives the path only when none was set earlier.
-                    if (!pathGiven)
-                        setLogFilePath(System.Configuration.ConfigurationManager.AppSettings["LogFile"].Trim());
-                    openFile();
+                    if (w == null)
+                    {
+                        // The LogFile app setting gives the path only when none was set earlier;
+                        // without the setting, the default path stays.
+                        string setting = System.Configuration.ConfigurationManager.AppSettings["LogFile"];
+                        if (!pathGiven && !string.IsNullOrEmpty(setting))
+                            setLogFilePath(setting.Trim());
+                        openFile();
+                    }
                 }
-                mut.ReleaseMutex();
+                finally
+                {
+                    mut.ReleaseMutex();
+                }
             }
             w.WriteLine(logstr);
             // Flushing each line puts entries in the file without waiting for Close.
@@ -134,16 +145,22 @@ namespace NorneZa.Tool.IO
         {
             // One mutex serializes console and file output across threads.
             mut.WaitOne();
-            switch (_logtype)
+            try
             {
-                case 0:
-                    Console.WriteLine(logstr);
-                    break;
-                case 1: LogToFile(logstr); break;
-                // Any mode other than 0 or 1 drops the message.
-                default: break;
+                switch (_logtype)
+                {
+                    case 0:
+                        Console.WriteLine(logstr);
+                        break;
+                    case 1: LogToFile(logstr); break;
+                    // Any mode other than 0 or 1 drops the message.
+                    default: break;
+                }
             }
-            mut.ReleaseMutex();
+            finally
+            {
+                mut.ReleaseMutex();
+            }
         }
       
 
@@ -163,6 +180,7 @@ namespace NorneZa.Tool.IO
                     {
                         w.WriteLine(" ------------- Release Log File -------" + DateTime.Now.ToString() + "---------");
                         w.Close();
+                        w = null;
                     }
                 }
             }
