@@ -51,120 +51,120 @@ namespace Win32Interop
         /// Has the same value as WsMinimizeBox, so either name tests or sets the same style bit.
         /// </summary>
         public const int WsMinimizeBoxAlt = 0x20000;
-        public const int GwlMinus32 = -32;
+        public const int GcwAtom = -32;
         public const int GwlExStyle = -20;
-        public const int GwlMinus18 = -18;
-        public const int GwlMinus10 = -10;
+        public const int GclCbWndExtra = -18;
+        public const int GclHbrBackground = -10;
         public const int GwlId = -12;
-        public const int GwlMinus14 = -14;
+        public const int GclHIcon = -14;
         public const int GwlStyle = -16;
         public const int GwlHwndParent = -8;
-        public const int GwlMinus26 = -26;
-        public const int GwlMinus24 = -24;
+        public const int GclStyle = -26;
+        public const int GclWndProc = -24;
         /// <summary>
         /// Sending this with a zero wParam suspends repainting until it is sent again with a
         /// nonzero value. Without the second send the control stays unpainted.
         /// </summary>
         public const int WmSetRedraw = 11;
         public const int WmUser = 0x400;
-        public const int WmCustomMessage1083 = 0x43b;
-        public const int WmCustomMessage1093 = 0x445;
+        public const int EmGetEventMask = 0x43b;
+        public const int EmSetEventMask = 0x445;
         public const int ValueFive = 5;
         public const int WmHScroll = 0x114;
         public const int WmVScroll = 0x115;
 
         [DllImport("user32.dll", EntryPoint="SetWindowLong", CharSet=CharSet.Auto)]
-        public static extern int SetWindowLong(IntPtr p0, int p1, int p2);
+        public static extern int SetWindowLong(IntPtr hWnd, int nIndex, int dwNewLong);
         [DllImport("user32.dll", EntryPoint="GetWindowLong", CharSet=CharSet.Auto)]
-        public static extern int GetWindowLong(IntPtr p0, int p1);
+        public static extern int GetWindowLong(IntPtr hWnd, int nIndex);
         [DllImport("user32", EntryPoint="GetSystemMenu")]
-        public static extern IntPtr GetSystemMenu(IntPtr p0, int p1);
+        public static extern IntPtr GetSystemMenu(IntPtr hWnd, int bRevert);
         [DllImport("user32", EntryPoint="TrackPopupMenu")]
-        public static extern int TrackPopupMenu(int p0, int p1, int p2, int p3, int p4, IntPtr p5, int p6);
+        public static extern int TrackPopupMenu(int hMenu, int uFlags, int x, int y, int nReserved, IntPtr hWnd, int prcRect);
         [DllImport("user32", EntryPoint="SendMessage")]
-        public static extern int SendMessage(IntPtr p0, int p1, int p2, int p3);
+        public static extern int SendMessage(IntPtr hWnd, int msg, int wParam, int lParam);
         [DllImport("user32", EntryPoint="ReleaseCapture")]
         public static extern int ReleaseCapture();
         [DllImport("gdi32.dll", EntryPoint="CreateRoundRectRgn")]
-        public static extern int CreateRoundRectRgn(int p0, int p1, int p2, int p3, int p4, int p5);
+        public static extern int CreateRoundRectRgn(int x1, int y1, int x2, int y2, int w, int h);
         [DllImport("user32.dll", EntryPoint="SetWindowRgn")]
-        public static extern int SetWindowRgn(IntPtr p0, int p1, bool p2);
+        public static extern int SetWindowRgn(IntPtr hWnd, int hRgn, bool bRedraw);
         [DllImport("user32.dll", EntryPoint="SetClassLong", CharSet=CharSet.Auto)]
-        public static extern int SetClassLong(IntPtr p0, int p1, int p2);
+        public static extern int SetClassLong(IntPtr hWnd, int nIndex, int dwNewLong);
         [DllImport("user32.dll", EntryPoint="GetClassLong", CharSet=CharSet.Auto)]
-        public static extern int GetClassLong(IntPtr p0, int p1);
+        public static extern int GetClassLong(IntPtr hWnd, int nIndex);
         [DllImport("gdi32", EntryPoint="CreatePatternBrush")]
-        public static extern int CreatePatternBrush(int p0);
+        public static extern int CreatePatternBrush(int hbm);
         [DllImport("user32", EntryPoint="SetMenuInfo")]
-        public static extern int SetMenuInfo(IntPtr p0, ref MenuInfo p1);
+        public static extern int SetMenuInfo(IntPtr hMenu, ref MenuInfo menuInfo);
         [DllImport("user32.dll", EntryPoint="ShowWindow", CharSet=CharSet.Auto)]
-        public static extern int ShowWindow(IntPtr p0, int p1);
+        public static extern int ShowWindow(IntPtr hWnd, int nCmdShow);
         [DllImport("kernel32.dll", EntryPoint="SetProcessWorkingSetSize")]
-        public static extern bool SetProcessWorkingSetSize(IntPtr p0, int p1, int p2);
+        public static extern bool SetProcessWorkingSetSize(IntPtr hProcess, int dwMinimumWorkingSetSize, int dwMaximumWorkingSetSize);
         /// <summary>
         /// These overloads take the window as an int instead of an IntPtr, so they only carry
         /// handles that fit in 32 bits.
         /// </summary>
         [DllImport("user32", EntryPoint="GetClassLong")]
-        public static extern int GetClassLong(int p0, int p1);
+        public static extern int GetClassLong(int hWnd, int nIndex);
         [DllImport("user32", EntryPoint="SetClassLong")]
-        public static extern int SetClassLong(int p0, int p1, int p2);
+        public static extern int SetClassLong(int hWnd, int nIndex, int dwNewLong);
         [DllImport("user32.dll", EntryPoint="LockWindowUpdate")]
-        public static extern bool LockWindowUpdate(IntPtr p0);
+        public static extern bool LockWindowUpdate(IntPtr hWndLock);
         [DllImport("User32.dll", EntryPoint="GetWindowDC", CharSet=CharSet.Auto)]
-        public static extern IntPtr GetWindowDC(IntPtr p0);
+        public static extern IntPtr GetWindowDC(IntPtr hWnd);
         [DllImport("User32.dll", EntryPoint="ReleaseDC", CharSet=CharSet.Auto)]
-        public static extern IntPtr ReleaseDC(IntPtr p0, IntPtr p1);
+        public static extern IntPtr ReleaseDC(IntPtr hWnd, IntPtr hDC);
         [DllImport("Gdi32.dll", EntryPoint="CreateCompatibleDC", CharSet=CharSet.Auto)]
-        public static extern IntPtr CreateCompatibleDC(IntPtr p0);
+        public static extern IntPtr CreateCompatibleDC(IntPtr hDC);
         [DllImport("User32.dll", EntryPoint="GetClassName", CharSet=CharSet.Auto)]
-        public static extern int GetClassName(IntPtr p0, char[] p1, int p2);
+        public static extern int GetClassName(IntPtr hWnd, char[] lpClassName, int nMaxCount);
         [DllImport("User32.dll", EntryPoint="GetWindow", CharSet=CharSet.Auto)]
-        public static extern IntPtr GetWindow(IntPtr p0, int p1);
+        public static extern IntPtr GetWindow(IntPtr hWnd, int uCmd);
         [DllImport("User32.dll", EntryPoint="IsWindowVisible", CharSet=CharSet.Auto)]
-        public static extern bool IsWindowVisible(IntPtr p0);
+        public static extern bool IsWindowVisible(IntPtr hWnd);
         [DllImport("user32", EntryPoint="GetClientRect", CharSet=CharSet.Auto)]
-        public static extern int GetClientRect(IntPtr p0, ref Rect p1);
+        public static extern int GetClientRect(IntPtr hWnd, ref Rect lpRect);
         /// <summary>
         /// Shares the native entry point with the Rect overload. The four native ints are read into
         /// the Rectangle fields as X, Y, Width and Height, so the last two hold right and bottom,
         /// not sizes.
         /// </summary>
         [DllImport("user32", EntryPoint="GetClientRect", CharSet=CharSet.Auto)]
-        public static extern int GetClientRect(IntPtr p0, [In, Out] ref Rectangle p1);
+        public static extern int GetClientRect(IntPtr hWnd, [In, Out] ref Rectangle lpRect);
         [DllImport("user32", EntryPoint="MoveWindow", CharSet=CharSet.Auto)]
-        public static extern bool MoveWindow(IntPtr p0, int p1, int p2, int p3, int p4, bool p5);
+        public static extern bool MoveWindow(IntPtr hWnd, int x, int y, int nWidth, int nHeight, bool bRepaint);
         [DllImport("user32", EntryPoint="UpdateWindow", CharSet=CharSet.Auto)]
-        public static extern bool UpdateWindow(IntPtr p0);
+        public static extern bool UpdateWindow(IntPtr hWnd);
         [DllImport("user32", EntryPoint="InvalidateRect", CharSet=CharSet.Auto)]
-        public static extern bool InvalidateRect(IntPtr p0, ref Rectangle p1, bool p2);
+        public static extern bool InvalidateRect(IntPtr hWnd, ref Rectangle lpRect, bool bErase);
         [DllImport("user32", EntryPoint="ValidateRect", CharSet=CharSet.Auto)]
-        public static extern bool ValidateRect(IntPtr p0, ref Rectangle p1);
+        public static extern bool ValidateRect(IntPtr hWnd, ref Rectangle lpRect);
         /// <summary>
         /// As with GetClientRect, Width and Height here receive the right and bottom screen
         /// coordinates rather than sizes.
         /// </summary>
         [DllImport("user32.dll", EntryPoint="GetWindowRect", CharSet=CharSet.Auto)]
-        public static extern bool GetWindowRect(IntPtr p0, [In, Out] ref Rectangle p1);
+        public static extern bool GetWindowRect(IntPtr hWnd, [In, Out] ref Rectangle lpRect);
         [DllImport("user32.dll", EntryPoint="GetScrollInfo")]
-        public static extern bool GetScrollInfo(IntPtr p0, int p1, ref ScrollInfo p2);
+        public static extern bool GetScrollInfo(IntPtr hWnd, int nBar, ref ScrollInfo scrollInfo);
         [DllImport("user32.dll", EntryPoint="SetScrollInfo")]
-        public static extern int SetScrollInfo(IntPtr p0, int p1, [In] ref ScrollInfo p2, bool p3);
+        public static extern int SetScrollInfo(IntPtr hWnd, int nBar, [In] ref ScrollInfo scrollInfo, bool bRedraw);
         [DllImport("user32.dll", EntryPoint="PostMessage", SetLastError=true)]
-        public static extern bool PostMessage(IntPtr p0, uint p1, long p2, int p3);
+        public static extern bool PostMessage(IntPtr hWnd, uint msg, long wParam, int lParam);
         [DllImport("user32.dll", EntryPoint="GetClientRect", ExactSpelling=true, CharSet=CharSet.Auto)]
-        public static extern bool GetClientRect(HandleRef p0, [In, Out] ref Rect p1);
+        public static extern bool GetClientRect(HandleRef hWnd, [In, Out] ref Rect lpRect);
         [DllImport("gdi32.dll", EntryPoint="GetStockObject")]
-        public static extern IntPtr GetStockObject(int p0);
+        public static extern IntPtr GetStockObject(int fnObject);
 
         /// <summary>
-        /// Packs two 16-bit values into one LPARAM, with e in the low word and g in the high word.
-        /// The mask 0x10 &amp; 0x1f is just 16. The ushort cast stops a negative e from filling the
-        /// high word with sign bits. For example e = -1 and g = 2 gives 0xFFFF | 0x20000 = 0x2FFFF.
+        /// Packs two 16-bit values into one LPARAM, with low in the low word and high in the high word.
+        /// The ushort cast stops a negative low from filling the high word with sign bits. For
+        /// example low = -1 and high = 2 gives 0xFFFF | 0x20000 = 0x2FFFF.
         /// </summary>
-        public static int MakeLParam(short e, short g)
+        public static int MakeLParam(short low, short high)
         {
-            return ((ushort) e | (g << (0x10 & 0x1f)));
+            return ((ushort) low | (high << 16));
         }
 
         /// <summary>
@@ -240,21 +240,21 @@ namespace Win32Interop
             /// </summary>
             public override string ToString()
             {
-                string[] textArray1 = new string[13];
-                textArray1[0] = LockManager.DecodeBase64Unicode("WwBTAFkAUwBUAEUATQBUAEkATQBFADoAIAA=");
-                textArray1[1] = this.Day.ToString(CultureInfo.InvariantCulture);
-                textArray1[2] = LockManager.DecodeBase64Unicode("LwA=");
-                textArray1[3] = this.Month.ToString(CultureInfo.InvariantCulture);
-                textArray1[4] = LockManager.DecodeBase64Unicode("LwA=");
-                textArray1[5] = this.Year.ToString(CultureInfo.InvariantCulture);
-                textArray1[6] = LockManager.DecodeBase64Unicode("IAA=");
-                textArray1[7] = this.Hour.ToString(CultureInfo.InvariantCulture);
-                textArray1[8] = LockManager.DecodeBase64Unicode("OgA=");
-                textArray1[9] = this.Minute.ToString(CultureInfo.InvariantCulture);
-                textArray1[10] = LockManager.DecodeBase64Unicode("OgA=");
-                textArray1[11] = this.Second.ToString(CultureInfo.InvariantCulture);
-                textArray1[12] = LockManager.DecodeBase64Unicode("XQA=");
-                return string.Concat(textArray1);
+                string[] parts = new string[13];
+                parts[0] = LockManager.DecodeBase64Unicode("WwBTAFkAUwBUAEUATQBUAEkATQBFADoAIAA=");
+                parts[1] = this.Day.ToString(CultureInfo.InvariantCulture);
+                parts[2] = LockManager.DecodeBase64Unicode("LwA=");
+                parts[3] = this.Month.ToString(CultureInfo.InvariantCulture);
+                parts[4] = LockManager.DecodeBase64Unicode("LwA=");
+                parts[5] = this.Year.ToString(CultureInfo.InvariantCulture);
+                parts[6] = LockManager.DecodeBase64Unicode("IAA=");
+                parts[7] = this.Hour.ToString(CultureInfo.InvariantCulture);
+                parts[8] = LockManager.DecodeBase64Unicode("OgA=");
+                parts[9] = this.Minute.ToString(CultureInfo.InvariantCulture);
+                parts[10] = LockManager.DecodeBase64Unicode("OgA=");
+                parts[11] = this.Second.ToString(CultureInfo.InvariantCulture);
+                parts[12] = LockManager.DecodeBase64Unicode("XQA=");
+                return string.Concat(parts);
             }
         }
 
