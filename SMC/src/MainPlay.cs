@@ -25,7 +25,7 @@ namespace SMC
         private System.Timers.Timer time = new System.Timers.Timer();
         private SuperService.News tempAlert = null;
 
-        private SuperService.Kind[] icoll = null;
+        private SuperService.Kind[] kinds = null;
         private Bitmap menu1NormalImg = null;
         private Bitmap menu1MoveImg = null;
         private Bitmap menu2BackImg = null;
@@ -443,10 +443,10 @@ namespace SMC
             try
             {
                 //加载顶层菜单
-                icoll = service.AcceptKinds(OwnerInfo.LoginName, OwnerInfo.GetPwd, SoftInfo.Version, SoftInfo.PublicKey);
+                kinds = service.AcceptKinds(OwnerInfo.LoginName, OwnerInfo.GetPwd, SoftInfo.Version, SoftInfo.PublicKey);
 
                 List<SuperService.Kind> list = new List<SuperService.Kind>();
-                foreach (SuperService.Kind kind in icoll)
+                foreach (SuperService.Kind kind in kinds)
                 {
                     if (kind.Num_Level == 1)
                         list.Add(kind);
@@ -460,21 +460,21 @@ namespace SMC
                     panel.BackColor = Color.Transparent;
                     panel.Width = 141;
 
-                    Button test = new Button();
-                    test.BackgroundImage = menu1NormalImg;
-                    test.MoveImage = menu1MoveImg;
-                    test.DownImage = menu1NormalImg;
-                    test.NormalImage = menu1NormalImg;
-                    test.Cursor = Cursors.Hand;
-                    test.ForeColor = Color.White;
-                    test.TextFont = new Font(this.Font.FontFamily, 9, System.Drawing.FontStyle.Bold);
-                    test.Click += new EventHandler(Ibtn_L1_Click);
-                    test.Width = 141;
-                    test.Height = 35;
-                    test.Caption = kind.Vc_Name;
-                    test.Tag = kind.Vc_KindNo;
+                    Button button = new Button();
+                    button.BackgroundImage = menu1NormalImg;
+                    button.MoveImage = menu1MoveImg;
+                    button.DownImage = menu1NormalImg;
+                    button.NormalImage = menu1NormalImg;
+                    button.Cursor = Cursors.Hand;
+                    button.ForeColor = Color.White;
+                    button.TextFont = new Font(this.Font.FontFamily, 9, System.Drawing.FontStyle.Bold);
+                    button.Click += new EventHandler(Ibtn_L1_Click);
+                    button.Width = 141;
+                    button.Height = 35;
+                    button.Caption = kind.Vc_Name;
+                    button.Tag = kind.Vc_KindNo;
 
-                    panel.Controls.Add(test);
+                    panel.Controls.Add(button);
                     Panel_Kind.Controls.Add(panel);
                 }
 
@@ -532,7 +532,7 @@ namespace SMC
             Panel panel = (Panel)instance.Parent;
 
             List<SuperService.Kind> list = new List<SuperService.Kind>();
-            foreach (SuperService.Kind kind in icoll)
+            foreach (SuperService.Kind kind in kinds)
             {
                 if (kind.Num_Level == 2 && kind.Vc_ParentNo.Equals(kindno))
                     list.Add(kind);
@@ -543,23 +543,23 @@ namespace SMC
             {
                 foreach (SuperService.Kind kind in list)
                 {
-                    Button test = new Button();
-                    test.BackgroundImage = menu2NormalImg;
-                    test.MoveImage = menu2BackImg;
-                    test.DownImage = menu2BackImg;
-                    test.NormalImage = menu2NormalImg;
-                    test.Cursor = Cursors.Hand;
-                    test.ForeColor = Color.Black;
-                    test.MouseEnter += new EventHandler(Ibtn_L2_MouseMove);
-                    test.MouseLeave += new EventHandler(Ibtn_L2_MouseLeave);
-                    test.MouseUp += new MouseEventHandler(Ibtn_L2_MouseUp);
-                    test.Click += new EventHandler(Ibtn_L2_Click);
-                    test.Width = 133;
-                    test.Height = 22;
-                    test.Caption = kind.Vc_Name;
-                    test.Tag = kind.Vc_KindNo;
+                    Button button = new Button();
+                    button.BackgroundImage = menu2NormalImg;
+                    button.MoveImage = menu2BackImg;
+                    button.DownImage = menu2BackImg;
+                    button.NormalImage = menu2NormalImg;
+                    button.Cursor = Cursors.Hand;
+                    button.ForeColor = Color.Black;
+                    button.MouseEnter += new EventHandler(Ibtn_L2_MouseMove);
+                    button.MouseLeave += new EventHandler(Ibtn_L2_MouseLeave);
+                    button.MouseUp += new MouseEventHandler(Ibtn_L2_MouseUp);
+                    button.Click += new EventHandler(Ibtn_L2_Click);
+                    button.Width = 133;
+                    button.Height = 22;
+                    button.Caption = kind.Vc_Name;
+                    button.Tag = kind.Vc_KindNo;
 
-                    panel.Controls.Add(test);
+                    panel.Controls.Add(button);
                 }
             }
             Update_KindLayout();
@@ -571,7 +571,7 @@ namespace SMC
                 MessageBox.Show("对不起，您的用户帐号已过期，已无法使用软件功能，请及时充值！", "系统提示");
             }
             else
-                GetNewsOrContent(((Button)sender).Tag.ToString());
+                GetNewsOrContent(kindno);
         }
         /// <summary>
         /// 点击二级菜单
@@ -632,7 +632,7 @@ namespace SMC
                 MessageBox.Show("对不起，您的用户帐号已过期，已无法使用软件功能，请及时充值！", "系统提示");
             }
             else
-                GetNewsOrContent(((Button)sender).Tag.ToString());
+                GetNewsOrContent(instance.Tag.ToString());
         }
 
 
@@ -728,7 +728,7 @@ namespace SMC
         private void GetNewsOrContent(string kindno)
         {
             SuperService.Kind kind = null;
-            foreach (SuperService.Kind _kind in icoll)
+            foreach (SuperService.Kind _kind in kinds)
             {
                 if (_kind.Vc_KindNo.Equals(kindno))
                 {

@@ -76,12 +76,12 @@ namespace NorneZa.Tool.Security
         /// <returns>解密后字符串。</returns>
         public string DESDecrypt(string Value)
         {
-            ICryptoTransform DESEncrypt = mCSP.CreateDecryptor(Convert.FromBase64String(CKEY), Convert.FromBase64String(CIV));
+            ICryptoTransform DESDecrypt = mCSP.CreateDecryptor(Convert.FromBase64String(CKEY), Convert.FromBase64String(CIV));
             MemoryStream mStream;
             CryptoStream cStream;
             byte[] inBy = Convert.FromBase64String(Value);
             mStream = new MemoryStream();
-            cStream = new CryptoStream(mStream, DESEncrypt, CryptoStreamMode.Write);
+            cStream = new CryptoStream(mStream, DESDecrypt, CryptoStreamMode.Write);
             cStream.Write(inBy, 0, inBy.Length);
             cStream.FlushFinalBlock();
             cStream.Close();
